@@ -1,0 +1,16 @@
+using Pelrador.Scenes;
+
+namespace Pelrador
+{
+    class Program
+    {
+        public static Game game;
+
+
+        static void Main(string[] args)
+        {
+            game = new Game();
+            game.Run();
+        }
+    }
+}
