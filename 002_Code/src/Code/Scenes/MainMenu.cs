@@ -1,6 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
-using Pelrador.Engine.Prefabs;
+using MonoGameTemplate.Engine.Prefabs;
 
 namespace Pelrador.Scenes
 {

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using MonoGameTemplate.Engine.Prefabs;
+using Pelrador.Scenes;
 
 namespace MonoGameTemplate.Scenes
 {
