@@ -12,7 +12,7 @@ namespace MonoGameTemplate.Scenes
         {
             this.name = "Main Menu";
 
-            Platformer game = new Platformer();
+            Platformer platformer = new Platformer();
 
             bounds = new Rectangle(0, 0, 1920, 1080);
             backgroundColor = Color.LightBlue;
@@ -29,8 +29,8 @@ namespace MonoGameTemplate.Scenes
             for (int i = 0; i < 500; i++)
             {
                 var color = new Color(new Vector3(Geometry.RandomFloat(0, 1), Geometry.RandomFloat(0, 1), Geometry.RandomFloat(0, 1)));
-                Image yack = new Image(color, Geometry.RandomInt(1, 256), Geometry.RandomInt(1, 256));
-                AddUIObject(yack, this, Geometry.RandomInt(0, bounds.Width), Geometry.RandomInt(0, bounds.Height));
+                Image image = new Image(color, Geometry.RandomInt(1, 256), Geometry.RandomInt(1, 256));
+                AddUIObject(image, this, Geometry.RandomInt(0, bounds.Width), Geometry.RandomInt(0, bounds.Height));
             }
         }
 
@@ -42,10 +42,10 @@ namespace MonoGameTemplate.Scenes
 
         public override void Update(GameTime gameTime)
         {
-            foreach (GameObject yack in uiObjects)
+            foreach (GameObject uiObject in uiObjects)
             {
-                yack.sprite.color = new Color(new Vector3(Geometry.RandomFloat(0, 1), Geometry.RandomFloat(0, 1), Geometry.RandomFloat(0, 1)));
-                yack.transform.position = new Vector2(Geometry.RandomInt(-200, this.bounds.Width), Geometry.RandomInt(-200, this.bounds.Height));
+                uiObject.sprite.color = new Color(new Vector3(Geometry.RandomFloat(0, 1), Geometry.RandomFloat(0, 1), Geometry.RandomFloat(0, 1)));
+                uiObject.transform.position = new Vector2(Geometry.RandomInt(-200, this.bounds.Width), Geometry.RandomInt(-200, this.bounds.Height));
             }
 
             if (Controller.IsKeyDown(Keys.Escape))
